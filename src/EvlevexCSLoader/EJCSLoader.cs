@@ -9,12 +9,12 @@ namespace EvlevexCSLoader
             try
             {
                 string[] Records = System.IO.File.ReadAllLines(System.IO.Path.Combine(RunPath, CardSchemeName + "_" + SettDate + ".txt"));
-                string Lines = "";
+                System.Text.StringBuilder Lines = new System.Text.StringBuilder();
                 foreach (string Record in Records)
                 {
-                    Lines = Lines + CardSchemeName + ";" + SettDate + ";" + Record + Environment.NewLine;
+                    Lines.Append(CardSchemeName + ";" + SettDate + ";" + Record + Environment.NewLine);
                 }
-                System.IO.File.AppendAllText(System.IO.Path.Combine(RunPath, "EJDAD_CS.txt"), Lines);
+                System.IO.File.AppendAllText(System.IO.Path.Combine(RunPath, "EJDAD_CS.txt"), Lines.ToString());
                 RetMsg = Records.Length + " " + CardSchemeName + " records loaded for " + SettDate;
                 return 0;
             }
